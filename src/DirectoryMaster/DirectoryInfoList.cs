@@ -178,6 +178,7 @@ namespace DirectoryMaster
             }
             filter();
             Sort();
+            updateListBox();
         }
         /// <summary>
         /// Runs the update in a modal UpdateWait dialog that receives this list and m, so the call
@@ -244,6 +245,7 @@ namespace DirectoryMaster
         /// </summary>
         public void filter()
         {
+            _filtered = true;
             _filteredDirectories.Clear();
             foreach (DMDirectoryInfo di in _allDirectories)
             {
@@ -263,6 +265,7 @@ namespace DirectoryMaster
         /// </summary>
         public void removeFilter()
         {
+            _filtered = false;
             _filteredDirectories.Clear();
             foreach (DMDirectoryInfo di in _allDirectories)
             {

@@ -6,6 +6,7 @@
 using System.Collections;
 using System.Xml.Serialization;
 using System.Xml;
+using SubmitURL = DirectoryMaster.DMSubmitURL;
 
 namespace DirectoryMasterOld
 {
