@@ -186,11 +186,13 @@ namespace DirectoryMaster
             Category c = categoryFilter.SelectedItem as Category;
             _directories.filterCategory = c == null ? 0 : c.id;
             _directories.filter();
+            sortBox_SelectedIndexChanged(null, null);
         }
 
         private void showAllButton_Click(object sender, EventArgs e)
         {
             _directories.removeFilter();
+            sortBox_SelectedIndexChanged(null, null);
         }
 
         private void sortBox_SelectedIndexChanged(object sender, EventArgs e)

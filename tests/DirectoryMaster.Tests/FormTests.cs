@@ -92,24 +92,23 @@ namespace DirectoryMaster.Tests
             Assert.Equal(new[] { 1, 2, 3, 4, 5, 6 }, shown(form));
             Assert.Equal(new object[] { false, "http://links.example.org/add_url.php", "Reciprocal link", "Business", 4 },
                 grid(form).Rows[1].Cells.Cast<DataGridViewCell>().Take(5).Select(c => c.Value));
+            Assert.True(server.Service().updateDirectory("admin", 2, 2, 3, out errorMsg));
             click(form, "updateButton");
             Assert.Equal(new[] { 1, 2, 3, 4, 5, 6 }, shown(form));
+            Assert.Equal("Computers", grid(form).Rows[1].Cells[3].Value);
         }
 
         [Fact]
         public void GridControlsFilterSortAndFindTheNext()
         {
             MainForm form = start();
+            find<ComboBox>(form, "sortBox").SelectedIndex = 3;
+            Assert.Equal(new[] { 6, 3, 1, 2, 4, 5 }, shown(form));
             find<ComboBox>(form, "typeFilter").SelectedIndex = 3;
-            Assert.Equal(new[] { 3, 6 }, shown(form));
+            Assert.Equal(new[] { 6, 3 }, shown(form));
             find<ComboBox>(form, "categoryFilter").SelectedIndex = 2;
             Assert.Equal(new[] { 6 }, shown(form));
             click(form, "showAllButton");
-            Assert.Equal(6, shown(form).Length);
-
-            find<ComboBox>(form, "typeFilter").SelectedIndex = 0;
-            find<ComboBox>(form, "categoryFilter").SelectedIndex = 0;
-            find<ComboBox>(form, "sortBox").SelectedIndex = 3;
             Assert.Equal(new[] { 6, 3, 1, 2, 4, 5 }, shown(form));
 
             click(form, "nextButton");
