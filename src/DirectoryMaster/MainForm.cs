@@ -5,9 +5,6 @@
  * after each change; editSubmitInfo edits the chosen site (currentURL).
  */
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
@@ -44,11 +41,6 @@ namespace DirectoryMaster
         }
 
         protected DirectoryInfoList _directories = new DirectoryInfoList();
-        public DirectoryInfoList directories
-        {
-            get { return _directories; }
-        }
-
         /// <summary>
         /// The signed-in member, null until Login succeeds.
         /// </summary>
