@@ -580,7 +580,13 @@ namespace DirectoryMaster
 
         private void deleteToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Removes the node together with its whole subtree.
+            // Removes the node together with its whole subtree; the root stays, as toSubmissionInfo
+            // and adding subcategories start from it.
+            if (categories.SelectedNode.Parent == null)
+            {
+                MessageBox.Show("You cant delete the top category");
+                return;
+            }
             categories.SelectedNode.Remove();
         }
 

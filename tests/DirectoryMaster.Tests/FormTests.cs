@@ -192,6 +192,8 @@ namespace DirectoryMaster.Tests
             Assert.Equal("You cant move the topmost category up", Dialogs.Message(() => click(editor, "moveUpButton")));
             tree.SelectedNode = arts.Nodes[1];
             click(editor, "deleteButton");
+            tree.SelectedNode = tree.Nodes[0];
+            Assert.Equal("You cant delete the top category", Dialogs.Message(() => click(editor, "deleteButton")));
 
             click(editor, "editTitlesButton");
             Form titles = editor.OwnedForms.Last();
