@@ -2,7 +2,8 @@
  * A small modal dialog shown while DirectoryInfoList.update downloads the directories. It asks the
  * server for one page of directories after another; each directory updates the list's entry with
  * its id, or is added to the list as a new entry. It closes after the last page, or on an error,
- * which it shows.
+ * which it shows. The list's grid is taken from it meanwhile, so that each Add does not redraw
+ * it, and is given back at close, which draws it once.
  */
 using System;
 using System.Windows.Forms;
@@ -21,6 +22,7 @@ namespace DirectoryMaster
         protected Member _member;
         protected Service _service = new Service();
         protected int _start = 0;
+        protected DataGridView _grid;
 
         public UpdateWait(DirectoryInfoList list, Member m)
         {
@@ -32,7 +34,14 @@ namespace DirectoryMaster
 
         private void UpdateWait_Shown(object sender, EventArgs e)
         {
+            _grid = _list.listBox;
+            _list.listBox = null;
             _service.getDirectories2Async(_member.login, _member.ticket, _start, PAGE_SIZE);
+        }
+
+        private void UpdateWait_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            _list.listBox = _grid;
         }
 
         private void getDirectories2Completed(object sender, getDirectories2CompletedEventArgs e)
@@ -70,10 +79,7 @@ namespace DirectoryMaster
             }
             _start += e.Result.Length;
             if (e.Result.Length < PAGE_SIZE)
-            {
-                _list.updateListBox();
                 Close();
-            }
             else
                 _service.getDirectories2Async(_member.login, _member.ticket, _start, PAGE_SIZE);
         }
@@ -110,6 +116,7 @@ namespace DirectoryMaster
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Updating directories";
             this.Shown += new System.EventHandler(this.UpdateWait_Shown);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.UpdateWait_FormClosed);
             this.ResumeLayout(false);
             this.PerformLayout();
 
