@@ -347,7 +347,7 @@ namespace DirectoryMaster
                 object[] cols = new object[] { di.processed, di.url, di.typeString, di.category, di.pageRank,
                                            di.googleBackLinks, di.yahooBackLinks, di.msnBackLinks };
                 int index = _listBox.Rows.Add(cols);   // associate di with the listBox row
-                _listBox.Rows[index].Tag = (object)di; // so when you click on it we can find the di
+                _listBox.Rows[index].Tag = di; // so when you click on it we can find the di
             }
             _listBox.ResumeLayout();
         }

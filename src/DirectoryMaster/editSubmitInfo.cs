@@ -171,7 +171,7 @@ namespace DirectoryMaster
             }
             else
             {
-                inTreeNode.Text = (inXmlNode.Attributes)["name"].Value;
+                inTreeNode.Text = inXmlNode.Attributes["name"].Value;
             }
         }
 
